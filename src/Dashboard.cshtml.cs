@@ -466,8 +466,7 @@ WriteLiteral(">\r\n            $(document).ready(function () {\r\n              
             #line 151 "..\..\Views\TicketsClient\Dashboard.cshtml"
                   // The URL is resolved on the server and embedded as a string literal.
                   // getdatamyview splits uid on "|$|" and "|^|" to get the user id and the ticket
-                  // type. Note that tickettype is taken from the full uid, not from the part
-                  // before "|$|".
+                  // type, both from the part before "|$|", as getdatagroup does.
                   Write(Url.Action("AllTickets_myview", "TicketsAdmin",new { id = "Admin" }));
 
             
@@ -475,7 +474,7 @@ WriteLiteral(">\r\n            $(document).ready(function () {\r\n              
             #line hidden
 // An empty status means no filtering, so every row of data[0] is shown. binddata creates a new
 // DataTable on the same id each time, without the destroy option.
-WriteLiteral("\', { user_id: uid.split(\"|$|\")[0].split(\"|^|\")[0], tickettype: uid.split(\"|^|\")[1]" +
+WriteLiteral("\', { user_id: uid.split(\"|$|\")[0].split(\"|^|\")[0], tickettype: uid.split(\"|$|\")[0].split(\"|^|\")[1]" +
 " },\r\n                function (data) {\r\n\r\n                    var json = null;\r\n                 " +
 "   if (status != \"\") {\r\n                        json = data[0].filter(function (n, i) {\r\n        " +
 "                    return n.last_status == status;\r\n                        });\r\n            " +
@@ -493,7 +492,7 @@ WriteLiteral("\', { user_id: uid.split(\"|$|\")[0].split(\"|^|\")[0], tickettype
 "ass=\"ticket_type open\">O</span>\';\r\n                //}\r\n                //else if (json[i].last_" +
 "status == \"3\") {\r\n                //    last_status = \'<span class=\"ticket_type open\">P</span>\';\r\n   " +
 "             //}\r\n\r\n\r\n                row += \"<td><span class=\'ticket_type open\'>\" + htmlEncode(json[i].Sta" +
-"tus) + \"</span></td>\";\r\n                row += \"<td Searchable=\'1\'>#\" + htmlEncode(json[i].ticket_id) + \"</td>\"" +
+"tus) + \"</span></td>\";\r\n                row += \"<td Searchable=\'1\' data-order=\'\" + htmlEncode(json[i].ticket_id) + \"\'>#\" + htmlEncode(json[i].ticket_id) + \"</td>\"" +
 ";\r\n                row += \"<td Searchable=\'1\'>\" + htmlEncode(json[i].subject) + \"</td>\";\r\n                row += \"" +
 "<td>\" + htmlEncode(json[i].Requester) + \"</td>\";\r\n                row += \"<td>\" + htmlEncode(json[i].Requested) + \"</td>\";\r" +
 "\n                row += \"<td>\" + htmlEncode(json[i].Group) + \"</td>\";\r\n                row += \"<td>\" + htmlEncode(json[i].As" +
@@ -514,8 +513,8 @@ WriteLiteral("\', { user_id: uid.split(\"|$|\")[0].split(\"|^|\")[0], tickettype
             
             #line default
             #line hidden
-// Sorting starts on column 1 (ID), descending. Because that column holds "#" plus the id, the sort
-// follows the text, so "#9" comes before "#10".
+// Sorting starts on column 1 (ID), descending. That column shows "#" plus the id and orders by the
+// numeric id in its data-order attribute, so "#10" comes before "#9".
 WriteLiteral(@",
                 ""scrollY"": '50vh',
                 //searching: false,
@@ -662,7 +661,7 @@ WriteLiteral("\',\r\n                    function (data) {\r\n                  
 " //}\r\n                    //else if (json[i].last_status == \"3\") {\r\n                    //    " +
 "last_status = \'<span class=\"ticket_type open\">P</span>\';\r\n                    //}\r\n\r\n\r\n\r\n         " +
 "           row += \"<td><span class=\'ticket_type open\'>\" + htmlEncode(json[i].Status) + \"</span></td>\";\r\n        " +
-"            row += \"<td Searchable=\'1\'>#\" + htmlEncode(json[i].ticket_id) + \"</td>\";\r\n                    row" +
+"            row += \"<td Searchable=\'1\' data-order=\'\" + htmlEncode(json[i].ticket_id) + \"\'>#\" + htmlEncode(json[i].ticket_id) + \"</td>\";\r\n                    row" +
 " += \"<td Searchable=\'1\'>\" + htmlEncode(json[i].subject) + \"</td>\";\r\n                    if (type == \"1\" || ty" +
 "pe == \"3\") {\r\n                        row += \"<td>\" + htmlEncode(json[i].Requester) + \"</td>\";\r\n            " +
 "        }\r\n\r\n                    row += \"<td>\" + htmlEncode(json[i].Requested) + \"</td>\";\r\n                   " +
@@ -767,7 +766,7 @@ WriteLiteral(@"1"") {
 
 
                     row += ""<td><span class='ticket_type open'>"" + htmlEncode(json[i].Status) + ""</span></td>"";
-                    row += ""<td Searchable='1'>#"" + htmlEncode(json[i].ticket_id) + ""</td>"";
+                    row += ""<td Searchable='1' data-order='"" + htmlEncode(json[i].ticket_id) + ""'>#"" + htmlEncode(json[i].ticket_id) + ""</td>"";
                     row += ""<td Searchable='1'>"" + htmlEncode(json[i].subject) + ""</td>"";
                     if (type == ""1"" || type == ""3"") {
              ");
