@@ -532,7 +532,7 @@ WriteLiteral(@",
                 }
             });
 
-            $('#txtsearch').on('keyup', function () {
+            $('#txtsearch').off('keyup').on('keyup', function () {
                 otable.search($('#txtsearch').val()).draw();
             });
             //new $.fn.dataTable.FixedHeader(otable);
@@ -694,8 +694,7 @@ WriteLiteral("\r\n            $(\".ticket_count\").html(json.length + \" Tickets
             
             #line default
             #line hidden
-// Each call binds another keyup handler to #txtsearch. After several status clicks, one keystroke
-// searches through every handler bound so far.
+// Each call replaces the keyup handler of #txtsearch, so one keystroke searches only the new table.
 WriteLiteral(@",
                     ""scrollY"": '50vh',
                     //scrollCollapse: true,
@@ -718,7 +717,7 @@ WriteLiteral(@",
                 });
 
 
-            $('#txtsearch').on('keyup', function () {
+            $('#txtsearch').off('keyup').on('keyup', function () {
                 otable.search($('#txtsearch').val()).draw();
             });
 
@@ -831,7 +830,7 @@ WriteLiteral(@",
                 });
 
 
-            $('#txtsearch').on('keyup', function () {
+            $('#txtsearch').off('keyup').on('keyup', function () {
                 otable.search($('#txtsearch').val()).draw();
             });
 

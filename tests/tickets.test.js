@@ -39,7 +39,7 @@ test('a My Tickets status shows the requested tickets with the user page size', 
   assert.strictEqual(await page.evaluate(() => $('#tblAllTickets').DataTable().page.len()), 25);
 });
 
-test('the header box filters the table, and Refresh rebuilds the lists', async () => {
+test('the header box filters only the current table, and Refresh rebuilds the lists', async () => {
   const page = await dashboard('John', 'john123');
   await page.fill('#txtsearch', 'network');
   await page.dispatchEvent('#txtsearch', 'keyup');
@@ -48,6 +48,7 @@ test('the header box filters the table, and Refresh rebuilds the lists', async (
   await page.evaluate(() => $('#divassigned, #divmyticket').empty());
   assert.deepStrictEqual(await rebuild(page, () => page.click('.refresh_btn')), ['#10', '#9', '#1']);
   assert.deepStrictEqual(await links(page, '#divmyticket'), ['Open2', 'Closed1']);
+  assert.strictEqual(await page.evaluate(() => $._data($('#txtsearch')[0], 'events').keyup.length), 1);
 });
 
 test('the advanced search finds by subject or id, and the group tickets for the head only', async () => {
